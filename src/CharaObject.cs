@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -119,6 +118,8 @@ namespace MyChabudai
             directX = 0;
             directY = 0;
 
+            xWidthHalf = 0;
+
             angle = 0;
             angleAnimation = 0;
 
@@ -148,10 +149,9 @@ namespace MyChabudai
             u = 0; v = 0;
             collisionW = 0; collisionH = 0; collisionXWidthHalf = 0;
 
-            // The jump timer, vertical step and initial speed are cleared. vx and accel are not
-            // reset here, so a reused object carries over its previous horizontal speed and
-            // acceleration until they are set again.
-            t = 0; yj = 0; v0 = 0;
+            // The speed, acceleration, jump timer, vertical step and initial speed are cleared, so a
+            // reused object carries over none of its previous movement.
+            vx = 0; accel = 0; t = 0; yj = 0; v0 = 0;
 
             // jump starts at 1, so a freshly reset character is allowed to jump at once.
             jump = 1; stopX = 0;
@@ -178,6 +178,8 @@ namespace MyChabudai
             // scoreFlag starts at 1, so defeating a character awards coins unless a caller clears
             // it.
             scoreFlag = 1;
+
+            oldCollosionY1 = 0; oldCollosionY2 = 0; oldCollosionY3 = 0;
 
             return 1;
         }
