@@ -165,12 +165,21 @@ namespace MyChabudai
 
         protected override void Draw(GameTime gameTime)
         {
-            GraphicsDevice.Clear(Color.CornflowerBlue);
+            // 背景の色　フィールドは緑、ステージは空色、エンディングは紺
+            Color backColor = Color.CornflowerBlue;
+            if (AppState.pro_seigyo == AppState.MAIN_GAME_FIELD)
+            {
+                backColor = Color.ForestGreen;
+            }
+            else if (AppState.pro_seigyo == AppState.MAIN_GAME_ENDING)
+            {
+                backColor = Color.MidnightBlue;
+            }
+            GraphicsDevice.Clear(backColor);
             spriteBatch.Begin();
 
             if (AppState.pro_seigyo == AppState.MAIN_GAME_FIELD)
             {
-                GraphicsDevice.Clear(Color.ForestGreen);
                 for (int i = 1; i <= MapFieldRead.STAGE_MAX; i++)
                 {
                     Color spotColor = Color.Gray;
@@ -192,10 +201,6 @@ namespace MyChabudai
                         spriteBatch.Draw(whiteTexture, new Rectangle((int)playerObj[i].getX() - mapObj.getScrollX(), (int)playerObj[i].getY(), playerObj[i].getW(), playerObj[i].getH()), playerColor[i]);
                     }
                 }
-            }
-            else if (AppState.pro_seigyo == AppState.MAIN_GAME_ENDING)
-            {
-                GraphicsDevice.Clear(Color.MidnightBlue);
             }
 
             spriteBatch.End();

@@ -16,7 +16,7 @@ namespace MyChabudai
             return 1;
         }
 
-        // 画面外にいる間だけ数える　60を越えたら失敗
+        // 画面外にいる間だけ数える　60フレーム続いたら失敗
         public int plusMissCount()
         {
             if (getIsLife() == 0)
