@@ -134,8 +134,9 @@ namespace MyChabudai
             }//連続してならない
             else
             {
-                // Any other mode plays the stored Cue directly with no stopped check, for sounds
+                // Any other mode plays a fresh Cue on every call, with no stopped check, for sounds
                 // that may be triggered repeatedly.
+                cueArray[k] = audio.SoundBank.GetCue(cueStringArray[k]);
                 cueArray[k].Play();                
             }//連続でならす可能性のあるモノ
             return cueArray[k];

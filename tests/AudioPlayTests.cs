@@ -38,5 +38,16 @@ namespace MyChabudai.Tests
                 Assert.False(cues[i].IsPlaying);
             }
         }
+
+        [Fact]
+        public void ASoundTriggeredAgainPlaysBesideTheOneStillSounding()
+        {
+            AudioPlay se = new AudioPlay(new AudioBase(), "Default");
+            Cue first = se.CueArrayPlay(0, 1);
+            Cue second = se.CueArrayPlay(0, 1);
+            Assert.NotSame(first, second);
+            Assert.True(first.IsPlaying);
+            Assert.True(second.IsPlaying);
+        }
     }
 }
