@@ -119,41 +119,37 @@ namespace MyChabudai
         //Array演奏
         public Cue CueArrayPlay(int icueNo, int imode)
         {
-            int k = icueNo;
-
             // Mode 0 starts the track only when it is stopped, so calling it every frame does not
             // restart the BGM. A stopped XACT Cue cannot be played again, so a fresh one is
             // fetched first.
             if (imode == 0)
             {
-                if (cueArray[k].IsStopped)
+                if (cueArray[icueNo].IsStopped)
                 {
-                    cueArray[k] = audio.SoundBank.GetCue(cueStringArray[k]);
-                    cueArray[k].Play();
+                    cueArray[icueNo] = audio.SoundBank.GetCue(cueStringArray[icueNo]);
+                    cueArray[icueNo].Play();
                 }
             }//連続してならない
             else
             {
                 // Any other mode plays a fresh Cue on every call, with no stopped check, for sounds
                 // that may be triggered repeatedly.
-                cueArray[k] = audio.SoundBank.GetCue(cueStringArray[k]);
-                cueArray[k].Play();                
+                cueArray[icueNo] = audio.SoundBank.GetCue(cueStringArray[icueNo]);
+                cueArray[icueNo].Play();                
             }//連続でならす可能性のあるモノ
-            return cueArray[k];
+            return cueArray[icueNo];
         }
 
         //Array停止
         public Cue CueArrayStop(int icueNo)
         {
-            int k = icueNo;
-
-            if (cueArray[k].IsPlaying )
+            if (cueArray[icueNo].IsPlaying )
             {
-                cueArray[k].Stop(AudioStopOptions.AsAuthored);
+                cueArray[icueNo].Stop(AudioStopOptions.AsAuthored);
                 
             }
 
-            return cueArray[k];
+            return cueArray[icueNo];
         }
 
 
@@ -281,7 +277,6 @@ namespace MyChabudai
             return 1;
         }
 
-        //17  SEFieldPlay
         /// <summary>
         /// フィールドの環境音をランダムに再生
         /// </summary>
@@ -303,7 +298,6 @@ namespace MyChabudai
             return 1;
         }
 
-        //18  SEStagePlay
         /// <summary>
         /// ステージの環境音をランダムに再生
         /// </summary>
