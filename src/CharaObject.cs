@@ -85,7 +85,7 @@ namespace MyChabudai
 
         int scoreFlag;
 
-        int oldCollosionY1, oldCollosionY2,oldCollosionY3;
+        int oldCollisionY1, oldCollisionY2,oldCollisionY3;
 
         //コンストラクタ
         public CharaObject()
@@ -179,7 +179,7 @@ namespace MyChabudai
             // it.
             scoreFlag = 1;
 
-            oldCollosionY1 = 0; oldCollosionY2 = 0; oldCollosionY3 = 0;
+            oldCollisionY1 = 0; oldCollisionY2 = 0; oldCollisionY3 = 0;
 
             return 1;
         }
@@ -1140,11 +1140,7 @@ namespace MyChabudai
             return isCollision2;
         }
 
-        /// <summary>
-        /// Spelled "Collison" here while the getter uses "Collision". Callers must use this exact
-        /// name.
-        /// </summary>
-        public int setIsCollisonMove(int iisCollisionMove)
+        public int setIsCollisionMove(int iisCollisionMove)
         {
             isCollisionMove = iisCollisionMove;
 
@@ -1161,10 +1157,7 @@ namespace MyChabudai
             return isCollisionMove;
         }
 
-        /// <summary>
-        /// Same spelling as setIsCollisonMove, unlike its getter.
-        /// </summary>
-        public int setIsCollisonMoveY(int iisCollisionMoveY)
+        public int setIsCollisionMoveY(int iisCollisionMoveY)
         {
             isCollisionMoveY = iisCollisionMoveY;
 
@@ -1307,38 +1300,38 @@ namespace MyChabudai
 
         public int setOldColY1(int ioldColl)
         {
-            oldCollosionY1 = ioldColl;
+            oldCollisionY1 = ioldColl;
 
             return 1;
         }
 
         public int getOldColY1()
         {
-            return oldCollosionY1;
+            return oldCollisionY1;
         }
 
         public int setOldColY2(int ioldColl)
         {
-            oldCollosionY2 = ioldColl;
+            oldCollisionY2 = ioldColl;
 
             return 1;
         }
 
         public int getOldColY2()
         {
-            return oldCollosionY2;
+            return oldCollisionY2;
         }
 
         public int setOldColY3(int ioldColl)
         {
-            oldCollosionY3 = ioldColl;
+            oldCollisionY3 = ioldColl;
 
             return 1;
         }
 
         public int getOldColY3()
         {
-            return oldCollosionY3;
+            return oldCollisionY3;
         }
     }
 }
