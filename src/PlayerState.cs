@@ -118,13 +118,13 @@ namespace MyChabudai
             plusClear_count();
 
             bool pullout_flagcheck;
-            bool pullout_count__0_flag = (playerObj[0].getMissFlag() == 1);
-            bool pullout_count__1_flag = (playerObj[1].getMissFlag() == 1);
-            bool pullout_count__2_flag = (playerObj[2].getMissFlag() == 1);
-            bool pullout_count__3_flag = (playerObj[3].getMissFlag() == 1);
+            bool player0_missflagcheck = (playerObj[0].getMissFlag() == 1);
+            bool player1_missflagcheck = (playerObj[1].getMissFlag() == 1);
+            bool player2_missflagcheck = (playerObj[2].getMissFlag() == 1);
+            bool player3_missflagcheck = (playerObj[3].getMissFlag() == 1);
             // Play returns to a retry only when all four players have failed. If any player's miss
             // flag is not 1, the countdown does not start.
-            if ((pullout_count__0_flag) && (pullout_count__1_flag) && (pullout_count__2_flag) && (pullout_count__3_flag))
+            if ((player0_missflagcheck) && (player1_missflagcheck) && (player2_missflagcheck) && (player3_missflagcheck))
             {
                 pullout_flagcheck = true;
             }
@@ -160,12 +160,12 @@ namespace MyChabudai
             }
 
             // クリア処理
-            bool scroollflagcheck = (mapObj.getScrollStopFlag() == 1);  // スクロールが止まったかどうか　マップ全て？
+            bool scrollflagcheck = (mapObj.getScrollStopFlag() == 1);  // スクロールが止まったかどうか　マップ全て？
             // The clear countdown starts only once, and only when scrolling has stopped and no
             // large enemies remain.
             if (clear_flag == 0)
             {
-                if (scroollflagcheck)
+                if (scrollflagcheck)
                 {
                     if (currentcountoverflagcheck)
                     {
